@@ -175,9 +175,9 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 			if (CurrentBar == 0)
 			{
 				// Seeds the first run. Subtracting 50 centres the 0 to 100 stochastic on zero,
-				// e.g. 73 becomes 23. Unlike later peaks, this time is not shifted forward.
+				// e.g. 73 becomes 23.
 				dStockPrice = DoubleStochastics(nStochasticPeriod)[0] - 50;
-				tPeakTime = Time[0];
+				tPeakTime = Time[0].AddDays(nTimeLineDaysBack);
 				// A first value of exactly zero counts as below zero.
 				if (DoubleStochastics(nStochasticPeriod)[0] - 50 > 0)
 					bAboveZero = true;
@@ -287,7 +287,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 							
 							// A vertical line runs from the peak value down or up to zero at the
 							// shifted peak time.
-							Draw.Line(this, "Stock1" + i, false, PeakTimelist[i].Time, PeakTimelist[i].StockStrength, PeakTimelist[i].Time, 0, eTimeLineColor, DashStyleHelper.Solid, 2);
+							Draw.Line(this, "Peak" + i, false, PeakTimelist[i].Time, PeakTimelist[i].StockStrength, PeakTimelist[i].Time, 0, eTimeLineColor, DashStyleHelper.Solid, 2);
 							// The label sits at value 60 for positive peaks and at -60 otherwise,
 							// outside the default bands. H:mm gives 24-hour time with no leading
 							// zero, e.g. 9:05 or 14:30.
