@@ -99,9 +99,10 @@ public class BraneNorTests
         for (int bar = 2; bar <= Count - 2; bar++)
         {
             double value = At(indicator, indicator.STOCK, bar), previous = At(indicator, indicator.STOCK, bar - 1);
-            if (value > 0 && previous < 0 || value < 0 && previous > 0)
+            bool crossed = value > 0 && previous < 0 || value < 0 && previous > 0;
+            if (crossed)
                 peaks.Add((extreme, extremeBar));
-            if (value > 0 && previous < 0 || value < 0 && previous > 0 || (extreme > 0 ? value >= extreme : value <= extreme))
+            if (crossed || (extreme > 0 ? value >= extreme : value <= extreme))
                 (extreme, extremeBar) = (value, bar);
         }
         Assert.Equal(0, peaks[0].Bar);
