@@ -69,23 +69,23 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 		/// Every bar's value, stamped with its bar time moved forward by nTimeLineDaysBack days,
 		/// for the scan drawn once at the end.
 		/// </summary>
-		private List<StockValue>		list					= new List<StockValue>();
+		private List<StockValue>		ScanList				= new List<StockValue>();
 		/// <summary>
 		/// Guards the end-of-chart drawing so it runs once.
 		/// </summary>
 		private bool					bListPrinted 			= false;
-		private Line 					LN;
+		private Line 					ScanLine;
 		/// <summary>
 		/// One entry per run between zero crossings: the extreme value of that run and its
 		/// forward-shifted time. The run still open at the last bar is never added, so it gets no
 		/// marker.
 		/// </summary>
 		private List<StockValue>		 				PeakTimelist = new List<StockValue>();
-		SimpleFont 		fPatternFont 	= new SimpleFont("Arial", 10) { Size = 10, Bold = true };
+		SimpleFont 		fPeakTimeFont 	= new SimpleFont("Arial", 10) { Size = 10, Bold = true };
 		bool bAboveZero						= false;
 		bool bBelowZero						= false;
 		private DateTime				tPeakTime;
-		private	double					dStockPrice;
+		private	double					dPeakStrength;
 		#region User Variables
 		// Indicators
 		private	int						nStochasticPeriod		= 14;
@@ -176,7 +176,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 			{
 				// Seeds the first run. Subtracting 50 centres the 0 to 100 stochastic on zero,
 				// e.g. 73 becomes 23.
-				dStockPrice = DoubleStochastics(nStochasticPeriod)[0] - 50;
+				dPeakStrength = DoubleStochastics(nStochasticPeriod)[0] - 50;
 				tPeakTime = Time[0].AddDays(nTimeLineDaysBack);
 				// A first value of exactly zero counts as below zero.
 				if (DoubleStochastics(nStochasticPeriod)[0] - 50 > 0)
@@ -199,7 +199,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 			STOCK2[0] = STOCK[0];
 			
 			// For example, a bar at 10:15 with 7 days back is stored at 10:15 seven days later.
-			list.Add(new StockValue(STOCK[0], Time[0].AddDays(nTimeLineDaysBack)));
+			ScanList.Add(new StockValue(STOCK[0], Time[0].AddDays(nTimeLineDaysBack)));
 						
 			// Find Crossover 
 			if (CurrentBar > 1)
@@ -211,9 +211,9 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 						Draw.VerticalLine(this,"VUP" + CurrentBar.ToString(), Time[0], eUpTrendColor, eCrossoverStyle, nCrossOverLineWidth);		
 					}
 					// Closes the finished run before the new run is seeded from this bar.
-					PeakTimelist.Add(new StockValue(dStockPrice, tPeakTime));						
+					PeakTimelist.Add(new StockValue(dPeakStrength, tPeakTime));						
 					tPeakTime = Time[0].AddDays(nTimeLineDaysBack);
-					dStockPrice = STOCK[0];
+					dPeakStrength = STOCK[0];
 					bAboveZero = true;
 					bBelowZero = false;
 				}
@@ -222,27 +222,27 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 
 						Draw.VerticalLine(this,"VDSownP" + CurrentBar.ToString(), Time[0], eDownTrendColor, eCrossoverStyle, nCrossOverLineWidth);		
 					}
-					PeakTimelist.Add(new StockValue(dStockPrice, tPeakTime));	
+					PeakTimelist.Add(new StockValue(dPeakStrength, tPeakTime));	
 					tPeakTime = Time[0].AddDays(nTimeLineDaysBack);
-					dStockPrice = STOCK[0];
+					dPeakStrength = STOCK[0];
 					bAboveZero = false;
 					bBelowZero = true;
 				}
 				else if(bAboveZero){
 					// Because of >=, a later bar that equals the high moves the peak time to that
 					// later bar.
-					if (STOCK[0] >= dStockPrice)
+					if (STOCK[0] >= dPeakStrength)
 					{
 						tPeakTime = Time[0].AddDays(nTimeLineDaysBack);
-						dStockPrice = STOCK[0];
+						dPeakStrength = STOCK[0];
 					}
 				}
 				else if(bBelowZero){
 					// Below zero the run tracks its minimum, so the deepest trough is its peak.
-					if (STOCK[0] <= dStockPrice)
+					if (STOCK[0] <= dPeakStrength)
 					{
 						tPeakTime = Time[0].AddDays(nTimeLineDaysBack);
-						dStockPrice = STOCK[0];
+						dPeakStrength = STOCK[0];
 					}
 				}
 			}			
@@ -251,31 +251,31 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 			if (CurrentBar == Bars.Count - 2 && !bListPrinted)
 			{
 				bListPrinted = true;
-				for (int i = 0; i < list.Count; i++){
+				for (int i = 0; i < ScanList.Count; i++){
 					if (bDisplayScan ==true){
 						// The shifted time still falls inside the loaded bars, so the value goes
 						// into the scan plot as a bars-ago offset.
-						if (list[i].Time <= Time[0])
+						if (ScanList[i].Time <= Time[0])
 						{
 							// GetBar maps the shifted time to a bar index. Subtracting it from
 							// CurrentBar turns that index into a barsAgo count.
-							int offset = CurrentBar - Bars.GetBar(list[i].Time);
-							STOCK1[offset] = list[i].StockStrength;
+							int offset = CurrentBar - Bars.GetBar(ScanList[i].Time);
+							STOCK1[offset] = ScanList[i].StockStrength;
 						}
 						else{
 							// Past the last bar there is no plot slot to write to, so the value is
 							// drawn as a vertical line from zero. DrawOnPricePanel is switched off
 							// so the line lands in this panel, then restored.
 							DrawOnPricePanel = false;
-							LN = Draw.Line(this, 
+							ScanLine = Draw.Line(this, 
 									"Stock" + i, 
 									false,
-									list[i].Time, 0, 
-									list[i].Time, list[i].StockStrength, 
+									ScanList[i].Time, 0, 
+									ScanList[i].Time, ScanList[i].StockStrength, 
 									eScanColor, 
 									DashStyleHelper.Solid, 2);
 							// The lowest z-order keeps these lines behind the other chart content.
-							LN.ZOrder = -32768;											
+							ScanLine.ZOrder = -32768;											
 							DrawOnPricePanel = true;
 						}
 					}
@@ -292,9 +292,9 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 							// outside the default bands. H:mm gives 24-hour time with no leading
 							// zero, e.g. 9:05 or 14:30.
 							if (PeakTimelist[i].StockStrength > 0)
-								Draw.Text(this, "Tme" + i.ToString(), false, String.Format("{0:H:mm}", PeakTimelist[i].Time), PeakTimelist[i].Time, 60, 0, eTimeLineColor, fPatternFont, TextAlignment.Center, Brushes.Transparent, Brushes.Transparent, 0);
+								Draw.Text(this, "Tme" + i.ToString(), false, String.Format("{0:H:mm}", PeakTimelist[i].Time), PeakTimelist[i].Time, 60, 0, eTimeLineColor, fPeakTimeFont, TextAlignment.Center, Brushes.Transparent, Brushes.Transparent, 0);
 							else
-								Draw.Text(this, "Tme" + i.ToString(), false, String.Format("{0:H:mm}", PeakTimelist[i].Time), PeakTimelist[i].Time, -60, 0, eTimeLineColor, fPatternFont, TextAlignment.Center, Brushes.Transparent, Brushes.Transparent, 0);
+								Draw.Text(this, "Tme" + i.ToString(), false, String.Format("{0:H:mm}", PeakTimelist[i].Time), PeakTimelist[i].Time, -60, 0, eTimeLineColor, fPeakTimeFont, TextAlignment.Center, Brushes.Transparent, Brushes.Transparent, 0);
 							DrawOnPricePanel = true;
 						}
 				}
